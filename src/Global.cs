@@ -1,0 +1,4 @@
+public static class Global
+{
+    public static bool is_transferred;
+}
